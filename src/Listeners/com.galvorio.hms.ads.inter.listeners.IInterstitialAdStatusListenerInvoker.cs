@@ -39,4 +39,24 @@ namespace Galvorio.Hms.Ads.Inter.Listeners
 		[global::Android.Runtime.Register ("onRewarded", "()V", "GetOnRewardedHandler:Galvorio.Hms.Ads.Inter.Listeners.IInterstitialAdStatusListenerInvoker, Galvorio.Hms.AdsInterstitial")]
 		void OnRewarded ();
 	}
+
+	internal class IInterstitialAdStatusListenerInvoker {
+
+		static Delegate Callback (Action<IInterstitialAdStatusListener> call)
+		{
+			return new Action<IntPtr, IntPtr> ((jnienv, native__this) => call (global::Java.Lang.Object.GetObject<IInterstitialAdStatusListener> (native__this, JniHandleOwnership.DoNotTransfer)));
+		}
+
+		static Delegate GetOnAdClickedHandler () => Callback (listener => listener.OnAdClicked ());
+		static Delegate GetOnAdClosedHandler () => Callback (listener => listener.OnAdClosed ());
+		static Delegate GetOnAdCompletedHandler () => Callback (listener => listener.OnAdCompleted ());
+		static Delegate GetOnAdShownHandler () => Callback (listener => listener.OnAdShown ());
+		static Delegate GetOnLeftAppHandler () => Callback (listener => listener.OnLeftApp ());
+		static Delegate GetOnRewardedHandler () => Callback (listener => listener.OnRewarded ());
+
+		static Delegate GetOnAdError_IIHandler ()
+		{
+			return new Action<IntPtr, IntPtr, int, int> ((jnienv, native__this, p0, p1) => global::Java.Lang.Object.GetObject<IInterstitialAdStatusListener> (native__this, JniHandleOwnership.DoNotTransfer).OnAdError (p0, p1));
+		}
+	}
 }
